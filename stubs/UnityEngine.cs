@@ -49,7 +49,7 @@ namespace UnityEngine
 
 	public class Material
 	{
-		public Color color;
+		public Color color = new Color(1, 1, 1, 1);
 	}
 
 	public struct Color

@@ -6,7 +6,7 @@ public class NewBehaviourScript1 : MonoBehaviour
 {
 	public AudioClip music1;
 
-	public virtual void Main()
+	public virtual void Update()
 	{
 		if (Input.touchCount > 0)
 		{

@@ -9,12 +9,15 @@ public class button : MonoBehaviour
 
 	private AudioSource music2;
 
+	private Color color;
+
 	public virtual void Start()
 	{
 		Component[] components;
 		components = GetComponents(typeof(AudioSource));
 		music1 = (AudioSource)components[0];
 		music2 = (AudioSource)components[1];
+		color = GetComponent<Renderer>().material.color;
 	}
 
 	public virtual IEnumerator OnMouseDown()
@@ -29,7 +32,7 @@ public class button : MonoBehaviour
 	public virtual IEnumerator OnMouseUp()
 	{
 		yield return new WaitForSeconds(0.2f);
-		GetComponent<Renderer>().material.color = new Color();
+		GetComponent<Renderer>().material.color = color;
 		Flip();
 	}
 
