@@ -115,8 +115,3 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) => this.seconds = seconds;
 	}
 }
-
-// UnityScript's runtime, which src/button_menu.cs names and does not use.
-namespace Boo.Lang.Runtime
-{
-}
