@@ -10,8 +10,7 @@ public class MusicMuter : MonoBehaviour
 
 	public virtual void Start()
 	{
-		Component[] components;
-		components = GetComponents(typeof(AudioSource));
+		Component[] components = GetComponents(typeof(AudioSource));
 		music1 = (AudioSource)components[0];
 		music2 = (AudioSource)components[1];
 	}

@@ -13,8 +13,7 @@ public class button : MonoBehaviour
 
 	public virtual void Start()
 	{
-		Component[] components;
-		components = GetComponents(typeof(AudioSource));
+		Component[] components = GetComponents(typeof(AudioSource));
 		music1 = (AudioSource)components[0];
 		music2 = (AudioSource)components[1];
 		color = GetComponent<Renderer>().material.color;
@@ -38,8 +37,7 @@ public class button : MonoBehaviour
 
 	public virtual void Flip()
 	{
-		Vector3 scale;
-		scale = transform.localScale;
+		Vector3 scale = transform.localScale;
 		scale.y = scale.y * -1;
 		scale.x = scale.x * -1;
 		transform.localScale = scale;
